@@ -3,6 +3,7 @@ using System.Configuration.Install;
 using System.ServiceProcess;
 using System.Management;
 using OBLERIX.WindowsServiceHandling;
+using ServiceType = OBLERIX.WindowsServiceHandling.ServiceType;
 namespace CyvoLin
 {
     [System.ComponentModel.RunInstaller(true)]

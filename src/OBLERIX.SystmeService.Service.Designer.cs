@@ -29,6 +29,7 @@ namespace CyvoLin
         private void InitializeComponent()
         {
             this.CanShutdown = true;
+            this.CanPauseAndContinue = true;
             this.ServiceName = OBLERIX.WindowsServiceHandling.ServiceManagement.GetServiceName(OBLERIX.WindowsServiceHandling.ServiceType.ErpServiceManageName);
         }
 

@@ -33,6 +33,7 @@ namespace CyvoLin
         }
         protected void ServiceWriteLog(string txt)
         {
+            mainService.WriteLog(txt);
         }
 
         /// <summary>
@@ -41,6 +42,7 @@ namespace CyvoLin
         protected override void OnStart(string[] args)
         {
             mainService.OnStart(args);
+            SetTimerRunWork();
         }
 
         protected override void OnStop()

@@ -1,0 +1,7 @@
+namespace OBLERIX.WindowsServiceHandling
+{
+    public enum ServiceType
+    {
+        ErpServiceManageName
+    }
+}
