@@ -18,32 +18,36 @@ namespace CyvoLin
         {
             // The name comes from the same GetServiceName call as the installer and the service,
             // so all three must stay in agreement.
-            ServiceController controller = new ServiceController(ServiceManagement.GetServiceName(ServiceType.ErpServiceManageName));
-
-            // Desktop interaction is changed before the first start, so it applies to that start.
-            SetServiceDesktopInsteract(controller.ServiceName);
-
-            // Start throws if the service is not stopped, so it is started only from the Stopped
-            // state.
-            if (controller.Status == ServiceControllerStatus.Stopped)
+            using (ServiceController controller = new ServiceController(ServiceManagement.GetServiceName(ServiceType.ErpServiceManageName)))
             {
-                controller.Start();
+                // Desktop interaction is changed before the first start, so it applies to that start.
+                SetServiceDesktopInsteract(controller.ServiceName);
+
+                // Start throws if the service is not stopped, so it is started only from the Stopped
+                // state.
+                if (controller.Status == ServiceControllerStatus.Stopped)
+                {
+                    controller.Start();
+                }
             }
         }
 
         #region 桌面交互设置
         private void SetServiceDesktopInsteract(string serviceName)
         {
-            ManagementObject Service = new ManagementObject("Win32_Service.Name='" + serviceName + "'");
+            using (ManagementObject Service = new ManagementObject("Win32_Service.Name='" + serviceName + "'"))
+            {
+                // Obtain in-parameters for the method
+                ManagementBaseObject outParam = null;
 
-            // Obtain in-parameters for the method
-            ManagementBaseObject outParam = null;
+                using (ManagementBaseObject inParams = Service.GetMethodParameters("Change"))
+                {
+                    inParams["DesktopInteract"] = true;
 
-            ManagementBaseObject inParams = Service.GetMethodParameters("Change");
-
-            inParams["DesktopInteract"] = true;
-
-            outParam = Service.InvokeMethod("Change", inParams, null);
+                    outParam = Service.InvokeMethod("Change", inParams, null);
+                }
+                outParam?.Dispose();
+            }
         }
         #endregion
     }
