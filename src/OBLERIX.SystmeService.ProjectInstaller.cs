@@ -21,7 +21,7 @@ namespace CyvoLin
             using (ServiceController controller = new ServiceController(ServiceManagement.GetServiceName(ServiceType.ErpServiceManageName)))
             {
                 // Desktop interaction is changed before the first start, so it applies to that start.
-                SetServiceDesktopInsteract(controller.ServiceName);
+                SetServiceDesktopInteract(controller.ServiceName);
 
                 // Start throws if the service is not stopped, so it is started only from the Stopped
                 // state.
@@ -33,7 +33,7 @@ namespace CyvoLin
         }
 
         #region 桌面交互设置
-        private void SetServiceDesktopInsteract(string serviceName)
+        private void SetServiceDesktopInteract(string serviceName)
         {
             using (ManagementObject Service = new ManagementObject("Win32_Service.Name='" + serviceName + "'"))
             {
